@@ -1,0 +1,889 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace quavevel.clr
+{
+	public partial class BaseRobot : IDisposable
+	{
+		protected unsafe quavevel.BaseRobot* NativeRobot;
+
+		protected unsafe quavevel.StandardRobot* StandardHandle;
+
+		protected unsafe quavevel.PCB3Robot* Pcb3Handle;
+
+		protected unsafe quavevel.PCB4Robot* Pcb4Handle;
+
+		protected unsafe quavevel.xMateCr5Robot* cobot5;
+
+		protected unsafe quavevel.xMateRobot* cobot6;
+
+		protected unsafe quavevel.xMateErProRobot* cobot7;
+
+		protected unsafe PanelInput* model3;
+
+		protected unsafe PanelOutput* model4;
+
+		protected unsafe PanelLevel* model5;
+
+		protected unsafe PanelFault* model6;
+
+		protected unsafe PanelReset* model7;
+
+		protected EventCallbackNativeDelegate _moveNativeDelegate;
+
+		protected static EventCallbackDelegate _moveManagedDelegate;
+
+		protected EventCallbackNativeDelegate _safetyNativeDelegate;
+
+		protected static EventCallbackDelegate _safetyManagedDelegate;
+
+		protected EventCallbackNativeDelegate _rlExecutionNativeDelegate;
+
+		protected static EventCallbackDelegate _rlExecutionManagedDelegate;
+
+		protected EventCallbackNativeDelegate _logReporterNativeDelegate;
+
+		protected static EventCallbackDelegate _logReporterManagedDelegate;
+
+		protected EventCallbackNativeDelegate _arcWeldStateNativeDelegate;
+
+		protected static EventCallbackDelegate _arcWeldStateManagedDelegate;
+
+		protected EventCallbackNativeDelegate _lasertrackStateNativeDelegate;
+
+		protected static EventCallbackDelegate _lasertrackStateManagedDelegate;
+
+		protected EventCallbackNativeDelegate _anticollisionStateNativeDelegate;
+
+		protected static EventCallbackDelegate _anticollisionStateManagedDelegate;
+
+		protected EventCallbackNativeDelegate _schedStateNativeDelegate;
+
+		protected static EventCallbackDelegate _schedStateManagedDelegate;
+
+		protected EventCallbackNativeDelegate _disconnectionBehaviourNativeDelegate;
+
+		protected static EventCallbackDelegate _disconnectionBehaviourManagedDelegate;
+
+		protected ConnectionHandlerDelegate _connectionHandlerDelegate;
+
+		protected unsafe void _moveEventCallback(std.EventInfo* info)
+		{
+			if (_moveManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_moveManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _safetyEventCallback(std.EventInfo* info)
+		{
+			if (_safetyManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_safetyManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _rlExecutionEventCallback(std.EventInfo* info)
+		{
+			if (_rlExecutionManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_rlExecutionManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _logReporterEventCallback(std.EventInfo* info)
+		{
+			if (_logReporterManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_logReporterManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _arcWeldStateEventCallback(std.EventInfo* info)
+		{
+			if (_arcWeldStateManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_arcWeldStateManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _lasertrackStateEventCallback(std.EventInfo* info)
+		{
+			if (_lasertrackStateManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_lasertrackStateManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _anticollisionStateEventCallback(std.EventInfo* info)
+		{
+			if (_anticollisionStateManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_anticollisionStateManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _schedStateEventCallback(std.EventInfo* info)
+		{
+			if (_schedStateManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_schedStateManagedDelegate(obj);
+			}
+		}
+
+		protected unsafe void _disconnectionBehaviourEventCallback(std.EventInfo* info)
+		{
+			if (_disconnectionBehaviourManagedDelegate != null)
+			{
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				_disconnectionBehaviourManagedDelegate(obj);
+			}
+		}
+
+		public unsafe void connectToRobot(string remoteIP, string localIP)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				Module1.aoh((SafetyZone*)ptr6, remoteIP, localIP);
+				return;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				Module1.aoi((SafetyLimit*)ptr5, remoteIP, localIP);
+				return;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				Module1.aoj((SafetyRule*)ptr4, remoteIP, localIP);
+				return;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				Module1.aok((SafetyIo*)ptr3, remoteIP, localIP);
+				return;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				Module1.aol((SafetyStatus*)ptr2, remoteIP, localIP);
+				return;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				Module1.aom((SafetyTimer*)ptr, remoteIP, localIP);
+				return;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe void connectToRobot(string remoteIP)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				Module1.aoh((SafetyZone*)ptr6, remoteIP, "");
+				return;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				Module1.aoi((SafetyLimit*)ptr5, remoteIP, "");
+				return;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				Module1.aoj((SafetyRule*)ptr4, remoteIP, "");
+				return;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				Module1.aok((SafetyIo*)ptr3, remoteIP, "");
+				return;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				Module1.aol((SafetyStatus*)ptr2, remoteIP, "");
+				return;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				Module1.aom((SafetyTimer*)ptr, remoteIP, "");
+				return;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe double[] jointTorque(out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			quavevel.PCB3Robot* ptr6 = null;
+			ec = default(ErrorCode);
+			ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				double[] result = Module1.aon((SafetyZone*)ptr6, ref ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				double[] result2 = Module1.aoo((SafetyLimit*)ptr5, ref ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				double[] result3 = Module1.aop((SafetyRule*)ptr4, ref ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				double[] result4 = Module1.aoq((SafetyIo*)ptr3, ref ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				double[] result5 = Module1.aor((SafetyStatus*)ptr2, ref ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				double[] result6 = Module1.aos((SafetyTimer*)ptr, ref ec);
+				GC.KeepAlive(this);
+				return result6;
+			}
+			throw new NullReferenceException();
+		}
+
+		public void moveAppend(MoveCommand.Type type, MoveCommand cmd, ref string cmdId, out ErrorCode ec)
+		{
+			System.Collections.Generic.List<MoveCommand> list = new System.Collections.Generic.List<MoveCommand>();
+			list.Add(cmd);
+			moveAppend(type, list, ref cmdId, out ec);
+		}
+
+		public unsafe void stopReceiveRobotState()
+		{
+			Module1.bnw(NativeRobot);
+			GC.KeepAlive(this);
+		}
+
+		public double[] checkPath(CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, AvoidSingularityMethod method, out ErrorCode ec)
+		{
+			return checkPath(start, start_joint, aux, target, 0.0, 0.0, method, out ec);
+		}
+
+		public double[] checkPath(CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, out ErrorCode ec)
+		{
+			return checkPath(start, start_joint, aux, target, 0.0, 0.0, out ec);
+		}
+
+		public unsafe ArcWelding arcwelding()
+		{
+			quavevel.ArcWelding* memory = (quavevel.ArcWelding*)Module1.@new(16uL);
+			bool constructed = false;
+			quavevel.ArcWelding* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.bou(NativeRobot, memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 16uL);
+				}
+			}
+			ArcWelding result = new ArcWelding(ptr);
+			GC.KeepAlive(this);
+			return result;
+		}
+
+		public unsafe double[] calcIk(CartesianPosition posture, Toolset toolset, out ErrorCode ec)
+		{
+			PanelInput* ptr = null;
+			PanelOutput* ptr2 = null;
+			PanelLevel* ptr3 = null;
+			PanelFault* ptr4 = null;
+			PanelReset* ptr5 = null;
+			ec = default(ErrorCode);
+			ptr = model3;
+			if (ptr != null)
+			{
+				double[] result = Module1.aot(ptr, posture, toolset, ref ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr2 = model4;
+			if (ptr2 != null)
+			{
+				double[] result2 = Module1.aou(ptr2, posture, toolset, ref ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr3 = model5;
+			if (ptr3 != null)
+			{
+				double[] result3 = Module1.aov(ptr3, posture, toolset, ref ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr4 = model6;
+			if (ptr4 != null)
+			{
+				double[] result4 = Module1.aow(ptr4, posture, toolset, ref ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr5 = model7;
+			if (ptr5 != null)
+			{
+				double[] result5 = Module1.aox(ptr5, posture, toolset, ref ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe double[] calcIk(CartesianPosition posture, out ErrorCode ec)
+		{
+			PanelInput* ptr = null;
+			PanelOutput* ptr2 = null;
+			PanelLevel* ptr3 = null;
+			PanelFault* ptr4 = null;
+			PanelReset* ptr5 = null;
+			ec = default(ErrorCode);
+			ptr = model3;
+			if (ptr != null)
+			{
+				double[] result = Module1.aot(ptr, posture, ref ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr2 = model4;
+			if (ptr2 != null)
+			{
+				double[] result2 = Module1.aou(ptr2, posture, ref ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr3 = model5;
+			if (ptr3 != null)
+			{
+				double[] result3 = Module1.aov(ptr3, posture, ref ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr4 = model6;
+			if (ptr4 != null)
+			{
+				double[] result4 = Module1.aow(ptr4, posture, ref ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr5 = model7;
+			if (ptr5 != null)
+			{
+				double[] result5 = Module1.aox(ptr5, posture, ref ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe CartesianPosition calcFk(double[] joints, Toolset toolset, out ErrorCode ec)
+		{
+			PanelInput* ptr = null;
+			PanelOutput* ptr2 = null;
+			PanelLevel* ptr3 = null;
+			PanelFault* ptr4 = null;
+			PanelReset* ptr5 = null;
+			ptr = model3;
+			if (ptr != null)
+			{
+				CartesianPosition result = Module1.aoy(ptr, joints, toolset, out ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr2 = model4;
+			if (ptr2 != null)
+			{
+				CartesianPosition result2 = Module1.aoz(ptr2, joints, toolset, out ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr3 = model5;
+			if (ptr3 != null)
+			{
+				CartesianPosition result3 = Module1.apa(ptr3, joints, toolset, out ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr4 = model6;
+			if (ptr4 != null)
+			{
+				CartesianPosition result4 = Module1.apb(ptr4, joints, toolset, out ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr5 = model7;
+			if (ptr5 != null)
+			{
+				CartesianPosition result5 = Module1.apc(ptr5, joints, toolset, out ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe CartesianPosition calcFk(double[] joints, out ErrorCode ec)
+		{
+			PanelInput* ptr = null;
+			PanelOutput* ptr2 = null;
+			PanelLevel* ptr3 = null;
+			PanelFault* ptr4 = null;
+			PanelReset* ptr5 = null;
+			ptr = model3;
+			if (ptr != null)
+			{
+				CartesianPosition result = Module1.aoy(ptr, joints, out ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr2 = model4;
+			if (ptr2 != null)
+			{
+				CartesianPosition result2 = Module1.aoz(ptr2, joints, out ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr3 = model5;
+			if (ptr3 != null)
+			{
+				CartesianPosition result3 = Module1.apa(ptr3, joints, out ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr4 = model6;
+			if (ptr4 != null)
+			{
+				CartesianPosition result4 = Module1.apb(ptr4, joints, out ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr5 = model7;
+			if (ptr5 != null)
+			{
+				CartesianPosition result5 = Module1.apc(ptr5, joints, out ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe FrameCalibrationResult calibrateFrame(FrameType type, System.Collections.Generic.List<double[]> points, bool is_held, double[] base_aux, out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			ec = default(ErrorCode);
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				FrameCalibrationResult result = Module1.apd((SafetyZone*)ptr6, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				FrameCalibrationResult result2 = Module1.ape((SafetyLimit*)ptr5, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				FrameCalibrationResult result3 = Module1.apf((SafetyRule*)ptr4, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				FrameCalibrationResult result4 = Module1.apg((SafetyIo*)ptr3, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				FrameCalibrationResult result5 = Module1.aph((SafetyStatus*)ptr2, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				FrameCalibrationResult result6 = Module1.api((SafetyTimer*)ptr, type, points, is_held, base_aux, ref ec);
+				GC.KeepAlive(this);
+				return result6;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe bool getSoftLimit(ref double[,] limits, out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				bool result = Module1.apj((SafetyZone*)ptr6, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				bool result2 = Module1.apk((SafetyLimit*)ptr5, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				bool result3 = Module1.apl((SafetyRule*)ptr4, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				bool result4 = Module1.apm((SafetyIo*)ptr3, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				bool result5 = Module1.apn((SafetyStatus*)ptr2, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				bool result6 = Module1.apo((SafetyTimer*)ptr, ref limits, out ec);
+				GC.KeepAlive(this);
+				return result6;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe void setSoftLimit(bool enable, double[,] limits, out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				Module1.app((SafetyZone*)ptr6, enable, limits, out ec);
+				return;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				Module1.apq((SafetyLimit*)ptr5, enable, limits, out ec);
+				return;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				Module1.apr((SafetyRule*)ptr4, enable, limits, out ec);
+				return;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				Module1.aps((SafetyIo*)ptr3, enable, limits, out ec);
+				return;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				Module1.apt((SafetyStatus*)ptr2, enable, limits, out ec);
+				return;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				Module1.apu((SafetyTimer*)ptr, enable, limits, out ec);
+				return;
+			}
+			throw new NullReferenceException();
+		}
+
+		public unsafe void startReceiveRobotState(int interval, string[] fields)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				Module1.anw((SafetyRule*)ptr4, interval, fields);
+				return;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				Module1.anx((SafetyIo*)ptr3, interval, fields);
+				return;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				Module1.anz((SafetyStatus*)ptr2, interval, fields);
+				return;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				Module1.aoa((SafetyTimer*)ptr, interval, fields);
+				return;
+			}
+			throw new NotSupportedException("The robot model doesn't support");
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				caz();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+	public class StandardRobot : BaseRobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	public class Cobot : BaseRobot
+	{
+		protected unsafe BaseCobot* robot;
+	}
+	public class xMateRobot : Cobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	public class xMateCr5Robot : Cobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	public class PCB3Robot : BaseRobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	public class PCB4Robot : BaseRobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	public class xMateErProRobot : Cobot
+	{
+		private unsafe void ReleaseResources()
+		{
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
