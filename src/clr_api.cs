@@ -118,4 +118,40 @@ namespace quavevel.clr
         {
         }
     }
+
+    /// <summary>
+    ///  定义工具工件组，默认均为单位坐标系
+    /// </summary>
+    public class Toolset
+    {
+        public Frame end = new Frame();       ///< 末端(工具)坐标系，相对法兰
+        public Frame reference = new Frame(); ///< 参考(工件)坐标系，相对基坐标系
+    }
+
+    /// <summary>
+    ///  定义坐标系标定结果
+    /// </summary>
+    public class FrameCalibrationResult
+    {
+        public Frame frame = new Frame();
+        public double[] errors = new double[3]; ///< 标定误差: 最小值, 平均值, 最大值, 单位米
+    }
+
+    /// <summary>
+    ///  定义运动指令
+    /// </summary>
+    public class MoveCommand
+    {
+        public enum Type
+        {
+            MoveAbsJ,
+            MoveJ,
+            MoveL,
+            MoveC
+        }
+
+        public CartesianPosition target;   ///< 笛卡尔目标点
+        public CartesianPosition aux;      ///< 圆弧辅助点
+        public JointPosition jointTarget;  ///< 关节目标点
+    }
 }

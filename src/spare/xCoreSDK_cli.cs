@@ -301,6 +301,59 @@ namespace quavevel.clr
 			moveAppend(type, list, ref cmdId, out ec);
 		}
 
+		public unsafe void moveAppend(MoveCommand.Type type, System.Collections.Generic.List<MoveCommand> cmds, ref string cmdId, out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			ec = default(ErrorCode);
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				Module1.apv((SafetyZone*)ptr6, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				Module1.apw((SafetyLimit*)ptr5, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				Module1.apx((SafetyRule*)ptr4, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				Module1.apy((SafetyIo*)ptr3, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				Module1.apz((SafetyStatus*)ptr2, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				Module1.aqa((SafetyTimer*)ptr, type, cmds, ref cmdId, ref ec);
+				GC.KeepAlive(this);
+				return;
+			}
+			throw new NullReferenceException();
+		}
+
 		public unsafe void stopReceiveRobotState()
 		{
 			Module1.bnw(NativeRobot);
@@ -315,6 +368,64 @@ namespace quavevel.clr
 		public double[] checkPath(CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, out ErrorCode ec)
 		{
 			return checkPath(start, start_joint, aux, target, 0.0, 0.0, out ec);
+		}
+
+		public unsafe double[] checkPath(CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, out ErrorCode ec)
+		{
+			quavevel.xMateErProRobot* ptr = null;
+			quavevel.xMateRobot* ptr2 = null;
+			quavevel.xMateCr5Robot* ptr3 = null;
+			quavevel.StandardRobot* ptr4 = null;
+			quavevel.PCB4Robot* ptr5 = null;
+			ec = default(ErrorCode);
+			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
+			if (ptr6 != null)
+			{
+				double[] result = Module1.aqb((SafetyZone*)ptr6, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result;
+			}
+			ptr5 = Pcb4Handle;
+			if (ptr5 != null)
+			{
+				double[] result2 = Module1.aqc((SafetyLimit*)ptr5, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result2;
+			}
+			ptr4 = StandardHandle;
+			if (ptr4 != null)
+			{
+				double[] result3 = Module1.aqd((SafetyRule*)ptr4, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result3;
+			}
+			ptr3 = cobot5;
+			if (ptr3 != null)
+			{
+				double[] result4 = Module1.aqe((SafetyIo*)ptr3, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result4;
+			}
+			ptr2 = cobot6;
+			if (ptr2 != null)
+			{
+				double[] result5 = Module1.aqf((SafetyStatus*)ptr2, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result5;
+			}
+			ptr = cobot7;
+			if (ptr != null)
+			{
+				double[] result6 = Module1.aqg((SafetyTimer*)ptr, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				GC.KeepAlive(this);
+				return result6;
+			}
+			throw new NullReferenceException();
+		}
+
+		public double[] checkPath(CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, out ErrorCode ec)
+		{
+			return checkPath(start, start_joint, aux, target, angle, rot_type, AvoidSingularityMethod.none, out ec);
 		}
 
 		public unsafe ArcWelding arcwelding()
@@ -711,6 +822,26 @@ namespace quavevel.clr
 			throw new NotSupportedException("The robot model doesn't support");
 		}
 
+		private unsafe void caz()
+		{
+			if (NativeRobot != null)
+			{
+				Module1.aqh(NativeRobot);
+				NativeRobot = null;
+				StandardHandle = null;
+				Pcb3Handle = null;
+				Pcb4Handle = null;
+				cobot5 = null;
+				cobot6 = null;
+				cobot7 = null;
+				model3 = null;
+				model4 = null;
+				model5 = null;
+				model6 = null;
+				model7 = null;
+			}
+		}
+
 		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -728,6 +859,35 @@ namespace quavevel.clr
 	}
 	public class StandardRobot : BaseRobot
 	{
+		public unsafe StandardRobot()
+		{
+			quavevel.StandardRobot* memory = (quavevel.StandardRobot*)Module1.@new(32uL);
+			bool constructed = false;
+			quavevel.StandardRobot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aqi(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 32uL);
+				}
+			}
+			StandardHandle = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			model6 = Module1.aqj(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
 		}
@@ -758,8 +918,39 @@ namespace quavevel.clr
 	}
 	public class xMateRobot : Cobot
 	{
+		public unsafe xMateRobot()
+		{
+			quavevel.xMateRobot* memory = (quavevel.xMateRobot*)Module1.@new(40uL);
+			bool constructed = false;
+			quavevel.xMateRobot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aqk(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 40uL);
+				}
+			}
+			cobot6 = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			robot = (BaseCobot*)ptr;
+			model6 = Module1.aqj(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
+			robot = null;
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -784,8 +975,39 @@ namespace quavevel.clr
 	}
 	public class xMateCr5Robot : Cobot
 	{
+		public unsafe xMateCr5Robot()
+		{
+			quavevel.xMateCr5Robot* memory = (quavevel.xMateCr5Robot*)Module1.@new(40uL);
+			bool constructed = false;
+			quavevel.xMateCr5Robot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aql(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 40uL);
+				}
+			}
+			cobot5 = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			robot = (BaseCobot*)ptr;
+			model5 = Module1.aqm(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
+			robot = null;
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -810,6 +1032,35 @@ namespace quavevel.clr
 	}
 	public class PCB3Robot : BaseRobot
 	{
+		public unsafe PCB3Robot()
+		{
+			quavevel.PCB3Robot* memory = (quavevel.PCB3Robot*)Module1.@new(24uL);
+			bool constructed = false;
+			quavevel.PCB3Robot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aqn(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 24uL);
+				}
+			}
+			Pcb3Handle = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			model3 = Module1.aqo(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
 		}
@@ -836,6 +1087,35 @@ namespace quavevel.clr
 	}
 	public class PCB4Robot : BaseRobot
 	{
+		public unsafe PCB4Robot()
+		{
+			quavevel.PCB4Robot* memory = (quavevel.PCB4Robot*)Module1.@new(24uL);
+			bool constructed = false;
+			quavevel.PCB4Robot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aqp(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 24uL);
+				}
+			}
+			Pcb4Handle = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			model4 = Module1.aqq(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
 		}
@@ -862,8 +1142,39 @@ namespace quavevel.clr
 	}
 	public class xMateErProRobot : Cobot
 	{
+		public unsafe xMateErProRobot()
+		{
+			quavevel.xMateErProRobot* memory = (quavevel.xMateErProRobot*)Module1.@new(40uL);
+			bool constructed = false;
+			quavevel.xMateErProRobot* ptr;
+			try
+			{
+				if (memory != null)
+				{
+					ptr = Module1.aqr(memory);
+				}
+				else
+				{
+					ptr = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					Module1.delete((void*)memory, 40uL);
+				}
+			}
+			cobot7 = ptr;
+			NativeRobot = (quavevel.BaseRobot*)ptr;
+			robot = (BaseCobot*)ptr;
+			model7 = Module1.aqs(NativeRobot);
+		}
+
 		private unsafe void ReleaseResources()
 		{
+			robot = null;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

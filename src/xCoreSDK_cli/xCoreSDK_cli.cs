@@ -281,6 +281,13 @@ namespace msclr.interop.details
 
 namespace quavevel
 {
+	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+	[System.Runtime.CompilerServices.NativeCppClass]
+	public struct ArcWelding
+	{
+		private unsafe long storage;
+	}
+
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)]
 	[System.Runtime.CompilerServices.NativeCppClass]
 	public struct BaseCobot
@@ -872,6 +879,13 @@ namespace quavevel
 
 namespace std
 {
+	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+	[System.Runtime.CompilerServices.NativeCppClass]
+	public struct EventInfo
+	{
+		private unsafe long storage;
+	}
+
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
 	[System.Runtime.CompilerServices.NativeCppClass]
 	internal struct LocaleFacet

@@ -29,6 +29,15 @@ namespace quavevel
                 GC.KeepAlive(this);
             }
 
+            private unsafe void DestroyNative()
+            {
+                if (_arcwelding != null)
+                {
+                    Module1.aqt(_arcwelding);
+                    _arcwelding = null;
+                }
+            }
+
             public struct ReArcOnParam
             {
                 public bool enable;   ///< 是否重起弧
