@@ -365,7 +365,12 @@ internal static unsafe class Module1
 			return null;
 		}
 		List<double[]> path = Arc(c.dof, Pose(start), start_joint, Pose(aux), Pose(target), angle, ref ec);
-		return path?[path.Count - 1];
+		if (path == null)
+		{
+			return null;
+		}
+		ec = Ok();
+		return path[path.Count - 1];
 	}
 
 	internal static FrameCalibrationResult apd(SafetyZone* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
