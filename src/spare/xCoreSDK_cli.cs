@@ -148,6 +148,59 @@ namespace quavevel.clr
 			}
 		}
 
+		public unsafe void setEventWatcher(Event eventType, EventCallbackDelegate callback, out ErrorCode ec)
+		{
+			EventCallbackNativeDelegate nativeDelegate = null;
+			switch (eventType)
+			{
+			case Event.moveExecution:
+				_moveManagedDelegate = callback;
+				nativeDelegate = (_moveNativeDelegate = new EventCallbackNativeDelegate(_moveEventCallback));
+				break;
+			case Event.safety:
+				_safetyManagedDelegate = callback;
+				nativeDelegate = (_safetyNativeDelegate = new EventCallbackNativeDelegate(_safetyEventCallback));
+				break;
+			case Event.arcWeldState:
+				_arcWeldStateManagedDelegate = callback;
+				nativeDelegate = (_arcWeldStateNativeDelegate = new EventCallbackNativeDelegate(_arcWeldStateEventCallback));
+				break;
+			case Event.rlExecution:
+				_rlExecutionManagedDelegate = callback;
+				nativeDelegate = (_rlExecutionNativeDelegate = new EventCallbackNativeDelegate(_rlExecutionEventCallback));
+				break;
+			case Event.logReporter:
+				_logReporterManagedDelegate = callback;
+				nativeDelegate = (_logReporterNativeDelegate = new EventCallbackNativeDelegate(_logReporterEventCallback));
+				break;
+			case Event.lasertrackState:
+				_lasertrackStateManagedDelegate = callback;
+				nativeDelegate = (_lasertrackStateNativeDelegate = new EventCallbackNativeDelegate(_lasertrackStateEventCallback));
+				break;
+			case Event.anticollisionState:
+				_anticollisionStateManagedDelegate = callback;
+				nativeDelegate = (_anticollisionStateNativeDelegate = new EventCallbackNativeDelegate(_anticollisionStateEventCallback));
+				break;
+			case Event.schedState:
+				_schedStateManagedDelegate = callback;
+				nativeDelegate = (_schedStateNativeDelegate = new EventCallbackNativeDelegate(_schedStateEventCallback));
+				break;
+			case Event.disconnectionBehaviour:
+				_disconnectionBehaviourManagedDelegate = callback;
+				nativeDelegate = (_disconnectionBehaviourNativeDelegate = new EventCallbackNativeDelegate(_disconnectionBehaviourEventCallback));
+				break;
+			}
+			Module1.aqu(NativeRobot, eventType, (callback != null) ? nativeDelegate : null, out ec);
+			GC.KeepAlive(this);
+		}
+
+		public unsafe void setConnectionHandler(ConnectionHandlerDelegate handler)
+		{
+			_connectionHandlerDelegate = handler;
+			Module1.aqv(NativeRobot, handler);
+			GC.KeepAlive(this);
+		}
+
 		public unsafe void connectToRobot(string remoteIP, string localIP)
 		{
 			quavevel.xMateErProRobot* ptr = null;
