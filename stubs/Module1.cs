@@ -497,7 +497,7 @@ internal static unsafe class Module1
 			{
 				return;
 			}
-			if (c.softLimitEnabled && !reached.TrueForAll(q => WithinLimits(q, c.softLimits)))
+			if (c.softLimitEnabled && !reached.GetRange(1, reached.Count - 1).TrueForAll(q => WithinLimits(q, c.softLimits)))
 			{
 				ec = SoftLimitExceeded();
 				return;
@@ -513,7 +513,7 @@ internal static unsafe class Module1
 		}
 	}
 
-	// the joint positions a command passes through, its target last; null with ec set when it cannot run
+	// the joint positions a command passes through, from where it starts to its target; null with ec set when it cannot run
 	private static List<double[]> Execute(Controller c, MoveCommand.Type type, MoveCommand cmd, double[] joints, ref ErrorCode ec)
 	{
 		bool cartesian = type != MoveCommand.Type.MoveAbsJ;

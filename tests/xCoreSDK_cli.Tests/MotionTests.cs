@@ -123,6 +123,9 @@ namespace xCoreSDK_cli.Tests
             Assert.Equal(limits, read);
             robot.moveAppend(MoveCommand.Type.MoveAbsJ, Joints(2.0, -0.2, 0.4, 0.0, 0.6, 0.0), ref cmdId, out ec);
             Assert.Equal(0, ec.value);
+            robot.setSoftLimit(true, null, out ec);
+            robot.moveAppend(MoveCommand.Type.MoveAbsJ, Joints(1.0, -0.2, 0.4, 0.0, 0.6, 0.0), ref cmdId, out ec);
+            Assert.Equal(0, ec.value);
         }
 
         [Fact]
