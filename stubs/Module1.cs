@@ -56,7 +56,6 @@ internal static unsafe class Module1
 
 	private static readonly Dictionary<IntPtr, Controller> controllers = new Dictionary<IntPtr, Controller>();
 	private static readonly Dictionary<IntPtr, Dictionary<string, object>> eventInfos = new Dictionary<IntPtr, Dictionary<string, object>>();
-	private static readonly HashSet<IntPtr> arcWeldings = new HashSet<IntPtr>();
 
 	// ---- memory and objects ----
 
@@ -126,21 +125,10 @@ internal static unsafe class Module1
 	internal static quavevel.ArcWelding* bou(quavevel.BaseRobot* robot, quavevel.ArcWelding* memory)
 	{
 		Find(robot);
-		lock (arcWeldings)
-		{
-			arcWeldings.Add((IntPtr)memory);
-		}
 		return memory;
 	}
 
-	internal static void aqt(quavevel.ArcWelding* arcwelding)
-	{
-		lock (arcWeldings)
-		{
-			arcWeldings.Remove((IntPtr)arcwelding);
-		}
-		delete(arcwelding, 16);
-	}
+	internal static void aqt(quavevel.ArcWelding* arcwelding) => delete(arcwelding, 16);
 
 	private static Controller Find(void* handle)
 	{
