@@ -31,39 +31,39 @@ namespace quavevel.clr
 
 		protected EventCallbackNativeDelegate _moveNativeDelegate;
 
-		protected static EventCallbackDelegate _moveManagedDelegate;
+		protected EventCallbackDelegate _moveManagedDelegate;
 
 		protected EventCallbackNativeDelegate _safetyNativeDelegate;
 
-		protected static EventCallbackDelegate _safetyManagedDelegate;
+		protected EventCallbackDelegate _safetyManagedDelegate;
 
 		protected EventCallbackNativeDelegate _rlExecutionNativeDelegate;
 
-		protected static EventCallbackDelegate _rlExecutionManagedDelegate;
+		protected EventCallbackDelegate _rlExecutionManagedDelegate;
 
 		protected EventCallbackNativeDelegate _logReporterNativeDelegate;
 
-		protected static EventCallbackDelegate _logReporterManagedDelegate;
+		protected EventCallbackDelegate _logReporterManagedDelegate;
 
 		protected EventCallbackNativeDelegate _arcWeldStateNativeDelegate;
 
-		protected static EventCallbackDelegate _arcWeldStateManagedDelegate;
+		protected EventCallbackDelegate _arcWeldStateManagedDelegate;
 
 		protected EventCallbackNativeDelegate _lasertrackStateNativeDelegate;
 
-		protected static EventCallbackDelegate _lasertrackStateManagedDelegate;
+		protected EventCallbackDelegate _lasertrackStateManagedDelegate;
 
 		protected EventCallbackNativeDelegate _anticollisionStateNativeDelegate;
 
-		protected static EventCallbackDelegate _anticollisionStateManagedDelegate;
+		protected EventCallbackDelegate _anticollisionStateManagedDelegate;
 
 		protected EventCallbackNativeDelegate _schedStateNativeDelegate;
 
-		protected static EventCallbackDelegate _schedStateManagedDelegate;
+		protected EventCallbackDelegate _schedStateManagedDelegate;
 
 		protected EventCallbackNativeDelegate _disconnectionBehaviourNativeDelegate;
 
-		protected static EventCallbackDelegate _disconnectionBehaviourManagedDelegate;
+		protected EventCallbackDelegate _disconnectionBehaviourManagedDelegate;
 
 		protected ConnectionHandlerDelegate _connectionHandlerDelegate;
 

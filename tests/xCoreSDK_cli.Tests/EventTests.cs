@@ -31,6 +31,15 @@ namespace xCoreSDK_cli.Tests
             robot.moveAppend(MoveCommand.Type.MoveAbsJ, Joints(0.1, 0.2, 0.3, 0.4, 0.5), ref cmdId, out ec);
             Assert.Equal(0, ec.value);
             Assert.Equal(3, heard.Count);
+
+            using var other = new xMateCr5Robot();
+            other.connectToRobot("127.0.0.1");
+            var otherHeard = new List<Dictionary<string, object>>();
+            robot.setEventWatcher(Event.moveExecution, info => heard.Add(info), out ec);
+            other.setEventWatcher(Event.moveExecution, info => otherHeard.Add(info), out ec);
+            robot.moveAppend(MoveCommand.Type.MoveAbsJ, Joints(0.1, 0.2, 0.3, 0.4, 0.5), ref cmdId, out ec);
+            Assert.Equal(4, heard.Count);
+            Assert.Empty(otherHeard);
         }
 
         [Fact]
