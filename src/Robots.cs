@@ -71,7 +71,7 @@ namespace quavevel.clr
 		{
 			if (_moveManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_moveManagedDelegate(obj);
 			}
 		}
@@ -80,7 +80,7 @@ namespace quavevel.clr
 		{
 			if (_safetyManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_safetyManagedDelegate(obj);
 			}
 		}
@@ -89,7 +89,7 @@ namespace quavevel.clr
 		{
 			if (_rlExecutionManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_rlExecutionManagedDelegate(obj);
 			}
 		}
@@ -98,7 +98,7 @@ namespace quavevel.clr
 		{
 			if (_logReporterManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_logReporterManagedDelegate(obj);
 			}
 		}
@@ -107,7 +107,7 @@ namespace quavevel.clr
 		{
 			if (_arcWeldStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_arcWeldStateManagedDelegate(obj);
 			}
 		}
@@ -116,7 +116,7 @@ namespace quavevel.clr
 		{
 			if (_lasertrackStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_lasertrackStateManagedDelegate(obj);
 			}
 		}
@@ -125,7 +125,7 @@ namespace quavevel.clr
 		{
 			if (_anticollisionStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_anticollisionStateManagedDelegate(obj);
 			}
 		}
@@ -134,7 +134,7 @@ namespace quavevel.clr
 		{
 			if (_schedStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_schedStateManagedDelegate(obj);
 			}
 		}
@@ -143,7 +143,7 @@ namespace quavevel.clr
 		{
 			if (_disconnectionBehaviourManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.ali(info);
+				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
 				_disconnectionBehaviourManagedDelegate(obj);
 			}
 		}
@@ -190,14 +190,14 @@ namespace quavevel.clr
 				nativeDelegate = (_disconnectionBehaviourNativeDelegate = new EventCallbackNativeDelegate(_disconnectionBehaviourEventCallback));
 				break;
 			}
-			Module1.aqu(NativeRobot, eventType, (callback != null) ? nativeDelegate : null, out ec);
+			Module1.setEventWatcher(NativeRobot, eventType, (callback != null) ? nativeDelegate : null, out ec);
 			GC.KeepAlive(this);
 		}
 
 		public unsafe void setConnectionHandler(ConnectionHandlerDelegate handler)
 		{
 			_connectionHandlerDelegate = handler;
-			Module1.aqv(NativeRobot, handler);
+			Module1.setConnectionHandler(NativeRobot, handler);
 			GC.KeepAlive(this);
 		}
 
@@ -211,37 +211,37 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				Module1.aoh((SafetyZone*)ptr6, remoteIP, localIP);
+				Module1.connectToRobot((SafetyZone*)ptr6, remoteIP, localIP);
 				return;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				Module1.aoi((SafetyLimit*)ptr5, remoteIP, localIP);
+				Module1.connectToRobot((SafetyLimit*)ptr5, remoteIP, localIP);
 				return;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				Module1.aoj((SafetyRule*)ptr4, remoteIP, localIP);
+				Module1.connectToRobot((SafetyRule*)ptr4, remoteIP, localIP);
 				return;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				Module1.aok((SafetyIo*)ptr3, remoteIP, localIP);
+				Module1.connectToRobot((SafetyIo*)ptr3, remoteIP, localIP);
 				return;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				Module1.aol((SafetyStatus*)ptr2, remoteIP, localIP);
+				Module1.connectToRobot((SafetyStatus*)ptr2, remoteIP, localIP);
 				return;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				Module1.aom((SafetyTimer*)ptr, remoteIP, localIP);
+				Module1.connectToRobot((SafetyTimer*)ptr, remoteIP, localIP);
 				return;
 			}
 			throw new NullReferenceException();
@@ -257,37 +257,37 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				Module1.aoh((SafetyZone*)ptr6, remoteIP, "");
+				Module1.connectToRobot((SafetyZone*)ptr6, remoteIP, "");
 				return;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				Module1.aoi((SafetyLimit*)ptr5, remoteIP, "");
+				Module1.connectToRobot((SafetyLimit*)ptr5, remoteIP, "");
 				return;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				Module1.aoj((SafetyRule*)ptr4, remoteIP, "");
+				Module1.connectToRobot((SafetyRule*)ptr4, remoteIP, "");
 				return;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				Module1.aok((SafetyIo*)ptr3, remoteIP, "");
+				Module1.connectToRobot((SafetyIo*)ptr3, remoteIP, "");
 				return;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				Module1.aol((SafetyStatus*)ptr2, remoteIP, "");
+				Module1.connectToRobot((SafetyStatus*)ptr2, remoteIP, "");
 				return;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				Module1.aom((SafetyTimer*)ptr, remoteIP, "");
+				Module1.connectToRobot((SafetyTimer*)ptr, remoteIP, "");
 				return;
 			}
 			throw new NullReferenceException();
@@ -305,42 +305,42 @@ namespace quavevel.clr
 			ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				double[] result = Module1.aon((SafetyZone*)ptr6, ref ec);
+				double[] result = Module1.jointTorque((SafetyZone*)ptr6, ref ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				double[] result2 = Module1.aoo((SafetyLimit*)ptr5, ref ec);
+				double[] result2 = Module1.jointTorque((SafetyLimit*)ptr5, ref ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				double[] result3 = Module1.aop((SafetyRule*)ptr4, ref ec);
+				double[] result3 = Module1.jointTorque((SafetyRule*)ptr4, ref ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				double[] result4 = Module1.aoq((SafetyIo*)ptr3, ref ec);
+				double[] result4 = Module1.jointTorque((SafetyIo*)ptr3, ref ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				double[] result5 = Module1.aor((SafetyStatus*)ptr2, ref ec);
+				double[] result5 = Module1.jointTorque((SafetyStatus*)ptr2, ref ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				double[] result6 = Module1.aos((SafetyTimer*)ptr, ref ec);
+				double[] result6 = Module1.jointTorque((SafetyTimer*)ptr, ref ec);
 				GC.KeepAlive(this);
 				return result6;
 			}
@@ -365,42 +365,42 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				Module1.apv((SafetyZone*)ptr6, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyZone*)ptr6, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				Module1.apw((SafetyLimit*)ptr5, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyLimit*)ptr5, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				Module1.apx((SafetyRule*)ptr4, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyRule*)ptr4, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				Module1.apy((SafetyIo*)ptr3, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyIo*)ptr3, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				Module1.apz((SafetyStatus*)ptr2, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyStatus*)ptr2, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				Module1.aqa((SafetyTimer*)ptr, type, cmds, ref cmdId, ref ec);
+				Module1.moveAppend((SafetyTimer*)ptr, type, cmds, ref cmdId, ref ec);
 				GC.KeepAlive(this);
 				return;
 			}
@@ -409,7 +409,7 @@ namespace quavevel.clr
 
 		public unsafe void stopReceiveRobotState()
 		{
-			Module1.bnw(NativeRobot);
+			Module1.stopReceiveRobotState(NativeRobot);
 			GC.KeepAlive(this);
 		}
 
@@ -434,42 +434,42 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				double[] result = Module1.aqb((SafetyZone*)ptr6, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result = Module1.checkPath((SafetyZone*)ptr6, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				double[] result2 = Module1.aqc((SafetyLimit*)ptr5, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result2 = Module1.checkPath((SafetyLimit*)ptr5, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				double[] result3 = Module1.aqd((SafetyRule*)ptr4, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result3 = Module1.checkPath((SafetyRule*)ptr4, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				double[] result4 = Module1.aqe((SafetyIo*)ptr3, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result4 = Module1.checkPath((SafetyIo*)ptr3, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				double[] result5 = Module1.aqf((SafetyStatus*)ptr2, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result5 = Module1.checkPath((SafetyStatus*)ptr2, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				double[] result6 = Module1.aqg((SafetyTimer*)ptr, start, start_joint, aux, target, angle, rot_type, method, ref ec);
+				double[] result6 = Module1.checkPath((SafetyTimer*)ptr, start, start_joint, aux, target, angle, rot_type, method, ref ec);
 				GC.KeepAlive(this);
 				return result6;
 			}
@@ -490,7 +490,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.bou(NativeRobot, memory);
+					ptr = Module1.constructArcWelding(NativeRobot, memory);
 				}
 				else
 				{
@@ -521,35 +521,35 @@ namespace quavevel.clr
 			ptr = model3;
 			if (ptr != null)
 			{
-				double[] result = Module1.aot(ptr, posture, toolset, ref ec);
+				double[] result = Module1.calcIk(ptr, posture, toolset, ref ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr2 = model4;
 			if (ptr2 != null)
 			{
-				double[] result2 = Module1.aou(ptr2, posture, toolset, ref ec);
+				double[] result2 = Module1.calcIk(ptr2, posture, toolset, ref ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr3 = model5;
 			if (ptr3 != null)
 			{
-				double[] result3 = Module1.aov(ptr3, posture, toolset, ref ec);
+				double[] result3 = Module1.calcIk(ptr3, posture, toolset, ref ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr4 = model6;
 			if (ptr4 != null)
 			{
-				double[] result4 = Module1.aow(ptr4, posture, toolset, ref ec);
+				double[] result4 = Module1.calcIk(ptr4, posture, toolset, ref ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr5 = model7;
 			if (ptr5 != null)
 			{
-				double[] result5 = Module1.aox(ptr5, posture, toolset, ref ec);
+				double[] result5 = Module1.calcIk(ptr5, posture, toolset, ref ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
@@ -567,35 +567,35 @@ namespace quavevel.clr
 			ptr = model3;
 			if (ptr != null)
 			{
-				double[] result = Module1.aot(ptr, posture, ref ec);
+				double[] result = Module1.calcIk(ptr, posture, ref ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr2 = model4;
 			if (ptr2 != null)
 			{
-				double[] result2 = Module1.aou(ptr2, posture, ref ec);
+				double[] result2 = Module1.calcIk(ptr2, posture, ref ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr3 = model5;
 			if (ptr3 != null)
 			{
-				double[] result3 = Module1.aov(ptr3, posture, ref ec);
+				double[] result3 = Module1.calcIk(ptr3, posture, ref ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr4 = model6;
 			if (ptr4 != null)
 			{
-				double[] result4 = Module1.aow(ptr4, posture, ref ec);
+				double[] result4 = Module1.calcIk(ptr4, posture, ref ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr5 = model7;
 			if (ptr5 != null)
 			{
-				double[] result5 = Module1.aox(ptr5, posture, ref ec);
+				double[] result5 = Module1.calcIk(ptr5, posture, ref ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
@@ -612,35 +612,35 @@ namespace quavevel.clr
 			ptr = model3;
 			if (ptr != null)
 			{
-				CartesianPosition result = Module1.aoy(ptr, joints, toolset, out ec);
+				CartesianPosition result = Module1.calcFk(ptr, joints, toolset, out ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr2 = model4;
 			if (ptr2 != null)
 			{
-				CartesianPosition result2 = Module1.aoz(ptr2, joints, toolset, out ec);
+				CartesianPosition result2 = Module1.calcFk(ptr2, joints, toolset, out ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr3 = model5;
 			if (ptr3 != null)
 			{
-				CartesianPosition result3 = Module1.apa(ptr3, joints, toolset, out ec);
+				CartesianPosition result3 = Module1.calcFk(ptr3, joints, toolset, out ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr4 = model6;
 			if (ptr4 != null)
 			{
-				CartesianPosition result4 = Module1.apb(ptr4, joints, toolset, out ec);
+				CartesianPosition result4 = Module1.calcFk(ptr4, joints, toolset, out ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr5 = model7;
 			if (ptr5 != null)
 			{
-				CartesianPosition result5 = Module1.apc(ptr5, joints, toolset, out ec);
+				CartesianPosition result5 = Module1.calcFk(ptr5, joints, toolset, out ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
@@ -657,35 +657,35 @@ namespace quavevel.clr
 			ptr = model3;
 			if (ptr != null)
 			{
-				CartesianPosition result = Module1.aoy(ptr, joints, out ec);
+				CartesianPosition result = Module1.calcFk(ptr, joints, out ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr2 = model4;
 			if (ptr2 != null)
 			{
-				CartesianPosition result2 = Module1.aoz(ptr2, joints, out ec);
+				CartesianPosition result2 = Module1.calcFk(ptr2, joints, out ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr3 = model5;
 			if (ptr3 != null)
 			{
-				CartesianPosition result3 = Module1.apa(ptr3, joints, out ec);
+				CartesianPosition result3 = Module1.calcFk(ptr3, joints, out ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr4 = model6;
 			if (ptr4 != null)
 			{
-				CartesianPosition result4 = Module1.apb(ptr4, joints, out ec);
+				CartesianPosition result4 = Module1.calcFk(ptr4, joints, out ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr5 = model7;
 			if (ptr5 != null)
 			{
-				CartesianPosition result5 = Module1.apc(ptr5, joints, out ec);
+				CartesianPosition result5 = Module1.calcFk(ptr5, joints, out ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
@@ -703,42 +703,42 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				FrameCalibrationResult result = Module1.apd((SafetyZone*)ptr6, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result = Module1.calibrateFrame((SafetyZone*)ptr6, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				FrameCalibrationResult result2 = Module1.ape((SafetyLimit*)ptr5, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result2 = Module1.calibrateFrame((SafetyLimit*)ptr5, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				FrameCalibrationResult result3 = Module1.apf((SafetyRule*)ptr4, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result3 = Module1.calibrateFrame((SafetyRule*)ptr4, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				FrameCalibrationResult result4 = Module1.apg((SafetyIo*)ptr3, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result4 = Module1.calibrateFrame((SafetyIo*)ptr3, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				FrameCalibrationResult result5 = Module1.aph((SafetyStatus*)ptr2, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result5 = Module1.calibrateFrame((SafetyStatus*)ptr2, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				FrameCalibrationResult result6 = Module1.api((SafetyTimer*)ptr, type, points, is_held, base_aux, ref ec);
+				FrameCalibrationResult result6 = Module1.calibrateFrame((SafetyTimer*)ptr, type, points, is_held, base_aux, ref ec);
 				GC.KeepAlive(this);
 				return result6;
 			}
@@ -755,42 +755,42 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				bool result = Module1.apj((SafetyZone*)ptr6, ref limits, out ec);
+				bool result = Module1.getSoftLimit((SafetyZone*)ptr6, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				bool result2 = Module1.apk((SafetyLimit*)ptr5, ref limits, out ec);
+				bool result2 = Module1.getSoftLimit((SafetyLimit*)ptr5, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result2;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				bool result3 = Module1.apl((SafetyRule*)ptr4, ref limits, out ec);
+				bool result3 = Module1.getSoftLimit((SafetyRule*)ptr4, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result3;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				bool result4 = Module1.apm((SafetyIo*)ptr3, ref limits, out ec);
+				bool result4 = Module1.getSoftLimit((SafetyIo*)ptr3, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result4;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				bool result5 = Module1.apn((SafetyStatus*)ptr2, ref limits, out ec);
+				bool result5 = Module1.getSoftLimit((SafetyStatus*)ptr2, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result5;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				bool result6 = Module1.apo((SafetyTimer*)ptr, ref limits, out ec);
+				bool result6 = Module1.getSoftLimit((SafetyTimer*)ptr, ref limits, out ec);
 				GC.KeepAlive(this);
 				return result6;
 			}
@@ -807,37 +807,37 @@ namespace quavevel.clr
 			quavevel.PCB3Robot* ptr6 = Pcb3Handle;
 			if (ptr6 != null)
 			{
-				Module1.app((SafetyZone*)ptr6, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyZone*)ptr6, enable, limits, out ec);
 				return;
 			}
 			ptr5 = Pcb4Handle;
 			if (ptr5 != null)
 			{
-				Module1.apq((SafetyLimit*)ptr5, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyLimit*)ptr5, enable, limits, out ec);
 				return;
 			}
 			ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				Module1.apr((SafetyRule*)ptr4, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyRule*)ptr4, enable, limits, out ec);
 				return;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				Module1.aps((SafetyIo*)ptr3, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyIo*)ptr3, enable, limits, out ec);
 				return;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				Module1.apt((SafetyStatus*)ptr2, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyStatus*)ptr2, enable, limits, out ec);
 				return;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				Module1.apu((SafetyTimer*)ptr, enable, limits, out ec);
+				Module1.setSoftLimit((SafetyTimer*)ptr, enable, limits, out ec);
 				return;
 			}
 			throw new NullReferenceException();
@@ -851,35 +851,35 @@ namespace quavevel.clr
 			quavevel.StandardRobot* ptr4 = StandardHandle;
 			if (ptr4 != null)
 			{
-				Module1.anw((SafetyRule*)ptr4, interval, fields);
+				Module1.startReceiveRobotState((SafetyRule*)ptr4, interval, fields);
 				return;
 			}
 			ptr3 = cobot5;
 			if (ptr3 != null)
 			{
-				Module1.anx((SafetyIo*)ptr3, interval, fields);
+				Module1.startReceiveRobotState((SafetyIo*)ptr3, interval, fields);
 				return;
 			}
 			ptr2 = cobot6;
 			if (ptr2 != null)
 			{
-				Module1.anz((SafetyStatus*)ptr2, interval, fields);
+				Module1.startReceiveRobotState((SafetyStatus*)ptr2, interval, fields);
 				return;
 			}
 			ptr = cobot7;
 			if (ptr != null)
 			{
-				Module1.aoa((SafetyTimer*)ptr, interval, fields);
+				Module1.startReceiveRobotState((SafetyTimer*)ptr, interval, fields);
 				return;
 			}
 			throw new NotSupportedException("The robot model doesn't support");
 		}
 
-		private unsafe void caz()
+		private unsafe void DestroyNative()
 		{
 			if (NativeRobot != null)
 			{
-				Module1.aqh(NativeRobot);
+				Module1.destroyRobot(NativeRobot);
 				NativeRobot = null;
 				StandardHandle = null;
 				Pcb3Handle = null;
@@ -899,7 +899,7 @@ namespace quavevel.clr
 		{
 			if (disposing)
 			{
-				caz();
+				DestroyNative();
 			}
 		}
 
@@ -921,7 +921,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aqi(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -938,7 +938,7 @@ namespace quavevel.clr
 			}
 			StandardHandle = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
-			model6 = Module1.aqj(NativeRobot);
+			model6 = Module1.getModel6(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()
@@ -980,7 +980,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aqk(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -998,7 +998,7 @@ namespace quavevel.clr
 			cobot6 = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
 			robot = (BaseCobot*)ptr;
-			model6 = Module1.aqj(NativeRobot);
+			model6 = Module1.getModel6(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()
@@ -1037,7 +1037,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aql(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -1055,7 +1055,7 @@ namespace quavevel.clr
 			cobot5 = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
 			robot = (BaseCobot*)ptr;
-			model5 = Module1.aqm(NativeRobot);
+			model5 = Module1.getModel5(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()
@@ -1094,7 +1094,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aqn(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -1111,7 +1111,7 @@ namespace quavevel.clr
 			}
 			Pcb3Handle = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
-			model3 = Module1.aqo(NativeRobot);
+			model3 = Module1.getModel3(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()
@@ -1149,7 +1149,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aqp(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -1166,7 +1166,7 @@ namespace quavevel.clr
 			}
 			Pcb4Handle = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
-			model4 = Module1.aqq(NativeRobot);
+			model4 = Module1.getModel4(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()
@@ -1204,7 +1204,7 @@ namespace quavevel.clr
 			{
 				if (memory != null)
 				{
-					ptr = Module1.aqr(memory);
+					ptr = Module1.constructRobot(memory);
 				}
 				else
 				{
@@ -1222,7 +1222,7 @@ namespace quavevel.clr
 			cobot7 = ptr;
 			NativeRobot = (quavevel.BaseRobot*)ptr;
 			robot = (BaseCobot*)ptr;
-			model7 = Module1.aqs(NativeRobot);
+			model7 = Module1.getModel7(NativeRobot);
 		}
 
 		private unsafe void ReleaseResources()

@@ -63,18 +63,18 @@ internal static unsafe class Module1
 
 	internal static void delete(void* memory, ulong size) => NativeMemory.Free(memory);
 
-	internal static quavevel.StandardRobot* aqi(quavevel.StandardRobot* memory) => (quavevel.StandardRobot*)Create(memory, 6, 32);
-	internal static quavevel.xMateRobot* aqk(quavevel.xMateRobot* memory) => (quavevel.xMateRobot*)Create(memory, 6, 40);
-	internal static quavevel.xMateCr5Robot* aql(quavevel.xMateCr5Robot* memory) => (quavevel.xMateCr5Robot*)Create(memory, 5, 40);
-	internal static quavevel.PCB3Robot* aqn(quavevel.PCB3Robot* memory) => (quavevel.PCB3Robot*)Create(memory, 3, 24);
-	internal static quavevel.PCB4Robot* aqp(quavevel.PCB4Robot* memory) => (quavevel.PCB4Robot*)Create(memory, 4, 24);
-	internal static quavevel.xMateErProRobot* aqr(quavevel.xMateErProRobot* memory) => (quavevel.xMateErProRobot*)Create(memory, 7, 40);
+	internal static quavevel.StandardRobot* constructRobot(quavevel.StandardRobot* memory) => (quavevel.StandardRobot*)Create(memory, 6, 32);
+	internal static quavevel.xMateRobot* constructRobot(quavevel.xMateRobot* memory) => (quavevel.xMateRobot*)Create(memory, 6, 40);
+	internal static quavevel.xMateCr5Robot* constructRobot(quavevel.xMateCr5Robot* memory) => (quavevel.xMateCr5Robot*)Create(memory, 5, 40);
+	internal static quavevel.PCB3Robot* constructRobot(quavevel.PCB3Robot* memory) => (quavevel.PCB3Robot*)Create(memory, 3, 24);
+	internal static quavevel.PCB4Robot* constructRobot(quavevel.PCB4Robot* memory) => (quavevel.PCB4Robot*)Create(memory, 4, 24);
+	internal static quavevel.xMateErProRobot* constructRobot(quavevel.xMateErProRobot* memory) => (quavevel.xMateErProRobot*)Create(memory, 7, 40);
 
-	internal static PanelInput* aqo(quavevel.BaseRobot* robot) => (PanelInput*)Model(robot);
-	internal static PanelOutput* aqq(quavevel.BaseRobot* robot) => (PanelOutput*)Model(robot);
-	internal static PanelLevel* aqm(quavevel.BaseRobot* robot) => (PanelLevel*)Model(robot);
-	internal static PanelFault* aqj(quavevel.BaseRobot* robot) => (PanelFault*)Model(robot);
-	internal static PanelReset* aqs(quavevel.BaseRobot* robot) => (PanelReset*)Model(robot);
+	internal static PanelInput* getModel3(quavevel.BaseRobot* robot) => (PanelInput*)Model(robot);
+	internal static PanelOutput* getModel4(quavevel.BaseRobot* robot) => (PanelOutput*)Model(robot);
+	internal static PanelLevel* getModel5(quavevel.BaseRobot* robot) => (PanelLevel*)Model(robot);
+	internal static PanelFault* getModel6(quavevel.BaseRobot* robot) => (PanelFault*)Model(robot);
+	internal static PanelReset* getModel7(quavevel.BaseRobot* robot) => (PanelReset*)Model(robot);
 
 	private static void* Create(void* memory, int dof, ulong size)
 	{
@@ -105,7 +105,7 @@ internal static unsafe class Module1
 	}
 
 	// releases the robot and its model
-	internal static void aqh(quavevel.BaseRobot* robot)
+	internal static void destroyRobot(quavevel.BaseRobot* robot)
 	{
 		Controller c = Find(robot);
 		lock (controllers)
@@ -122,13 +122,13 @@ internal static unsafe class Module1
 		delete(robot, c.size);
 	}
 
-	internal static quavevel.ArcWelding* bou(quavevel.BaseRobot* robot, quavevel.ArcWelding* memory)
+	internal static quavevel.ArcWelding* constructArcWelding(quavevel.BaseRobot* robot, quavevel.ArcWelding* memory)
 	{
 		Find(robot);
 		return memory;
 	}
 
-	internal static void aqt(quavevel.ArcWelding* arcwelding) => delete(arcwelding, 16);
+	internal static void destroyArcWelding(quavevel.ArcWelding* arcwelding) => delete(arcwelding, 16);
 
 	private static Controller Find(void* handle)
 	{
@@ -151,12 +151,12 @@ internal static unsafe class Module1
 
 	// ---- connection and state receiving ----
 
-	internal static void aoh(SafetyZone* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
-	internal static void aoi(SafetyLimit* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
-	internal static void aoj(SafetyRule* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
-	internal static void aok(SafetyIo* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
-	internal static void aol(SafetyStatus* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
-	internal static void aom(SafetyTimer* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyZone* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyLimit* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyRule* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyIo* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyStatus* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
+	internal static void connectToRobot(SafetyTimer* robot, string remoteIP, string localIP) => Connect(robot, remoteIP, localIP);
 
 	private static bool IsAddress(string text)
 	{
@@ -181,10 +181,10 @@ internal static unsafe class Module1
 		c.connectionHandler?.Invoke(true);
 	}
 
-	internal static void anw(SafetyRule* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
-	internal static void anx(SafetyIo* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
-	internal static void anz(SafetyStatus* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
-	internal static void aoa(SafetyTimer* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
+	internal static void startReceiveRobotState(SafetyRule* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
+	internal static void startReceiveRobotState(SafetyIo* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
+	internal static void startReceiveRobotState(SafetyStatus* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
+	internal static void startReceiveRobotState(SafetyTimer* robot, int interval, string[] fields) => StartReceive(robot, interval, fields);
 
 	private static Controller Connected(void* robot)
 	{
@@ -211,7 +211,7 @@ internal static unsafe class Module1
 		c.stateFields = (string[])fields.Clone();
 	}
 
-	internal static void bnw(quavevel.BaseRobot* robot)
+	internal static void stopReceiveRobotState(quavevel.BaseRobot* robot)
 	{
 		Controller c = Connected(robot);
 		c.stateInterval = 0;
@@ -220,7 +220,7 @@ internal static unsafe class Module1
 
 	// ---- events ----
 
-	internal static void aqu(quavevel.BaseRobot* robot, Event eventType, EventCallbackNativeDelegate callback, out ErrorCode ec)
+	internal static void setEventWatcher(quavevel.BaseRobot* robot, Event eventType, EventCallbackNativeDelegate callback, out ErrorCode ec)
 	{
 		Controller c = Find(robot);
 		if (callback == null)
@@ -234,12 +234,12 @@ internal static unsafe class Module1
 		ec = Ok();
 	}
 
-	internal static void aqv(quavevel.BaseRobot* robot, ConnectionHandlerDelegate handler)
+	internal static void setConnectionHandler(quavevel.BaseRobot* robot, ConnectionHandlerDelegate handler)
 	{
 		Find(robot).connectionHandler = handler;
 	}
 
-	internal static Dictionary<string, object> ali(std.EventInfo* info)
+	internal static Dictionary<string, object> eventInfoToDictionary(std.EventInfo* info)
 	{
 		lock (eventInfos)
 		{
@@ -274,27 +274,27 @@ internal static unsafe class Module1
 
 	// ---- kinematics ----
 
-	internal static double[] aot(PanelInput* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
-	internal static double[] aou(PanelOutput* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
-	internal static double[] aov(PanelLevel* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
-	internal static double[] aow(PanelFault* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
-	internal static double[] aox(PanelReset* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
-	internal static double[] aot(PanelInput* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
-	internal static double[] aou(PanelOutput* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
-	internal static double[] aov(PanelLevel* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
-	internal static double[] aow(PanelFault* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
-	internal static double[] aox(PanelReset* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
+	internal static double[] calcIk(PanelInput* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
+	internal static double[] calcIk(PanelOutput* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
+	internal static double[] calcIk(PanelLevel* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
+	internal static double[] calcIk(PanelFault* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
+	internal static double[] calcIk(PanelReset* model, CartesianPosition posture, Toolset toolset, ref ErrorCode ec) => Ik(model, posture, toolset, ref ec);
+	internal static double[] calcIk(PanelInput* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
+	internal static double[] calcIk(PanelOutput* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
+	internal static double[] calcIk(PanelLevel* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
+	internal static double[] calcIk(PanelFault* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
+	internal static double[] calcIk(PanelReset* model, CartesianPosition posture, ref ErrorCode ec) => Ik(model, posture, null, ref ec);
 
-	internal static CartesianPosition aoy(PanelInput* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
-	internal static CartesianPosition aoz(PanelOutput* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
-	internal static CartesianPosition apa(PanelLevel* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
-	internal static CartesianPosition apb(PanelFault* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
-	internal static CartesianPosition apc(PanelReset* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
-	internal static CartesianPosition aoy(PanelInput* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
-	internal static CartesianPosition aoz(PanelOutput* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
-	internal static CartesianPosition apa(PanelLevel* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
-	internal static CartesianPosition apb(PanelFault* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
-	internal static CartesianPosition apc(PanelReset* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
+	internal static CartesianPosition calcFk(PanelInput* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
+	internal static CartesianPosition calcFk(PanelOutput* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
+	internal static CartesianPosition calcFk(PanelLevel* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
+	internal static CartesianPosition calcFk(PanelFault* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
+	internal static CartesianPosition calcFk(PanelReset* model, double[] joints, Toolset toolset, out ErrorCode ec) => Fk(model, joints, toolset, out ec);
+	internal static CartesianPosition calcFk(PanelInput* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
+	internal static CartesianPosition calcFk(PanelOutput* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
+	internal static CartesianPosition calcFk(PanelLevel* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
+	internal static CartesianPosition calcFk(PanelFault* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
+	internal static CartesianPosition calcFk(PanelReset* model, double[] joints, out ErrorCode ec) => Fk(model, joints, null, out ec);
 
 	private static CartesianPosition Fk(void* model, double[] joints, Toolset toolset, out ErrorCode ec)
 	{
@@ -332,12 +332,12 @@ internal static unsafe class Module1
 		return joints;
 	}
 
-	internal static double[] aqb(SafetyZone* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
-	internal static double[] aqc(SafetyLimit* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
-	internal static double[] aqd(SafetyRule* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
-	internal static double[] aqe(SafetyIo* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
-	internal static double[] aqf(SafetyStatus* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
-	internal static double[] aqg(SafetyTimer* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyZone* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyLimit* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyRule* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyIo* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyStatus* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
+	internal static double[] checkPath(SafetyTimer* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, double rot_type, AvoidSingularityMethod method, ref ErrorCode ec) => CheckPath(robot, start, start_joint, aux, target, angle, ref ec);
 
 	private static double[] CheckPath(void* robot, CartesianPosition start, double[] start_joint, CartesianPosition aux, CartesianPosition target, double angle, ref ErrorCode ec)
 	{
@@ -361,12 +361,12 @@ internal static unsafe class Module1
 		return path[path.Count - 1];
 	}
 
-	internal static FrameCalibrationResult apd(SafetyZone* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
-	internal static FrameCalibrationResult ape(SafetyLimit* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
-	internal static FrameCalibrationResult apf(SafetyRule* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
-	internal static FrameCalibrationResult apg(SafetyIo* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
-	internal static FrameCalibrationResult aph(SafetyStatus* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
-	internal static FrameCalibrationResult api(SafetyTimer* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyZone* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyLimit* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyRule* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyIo* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyStatus* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
+	internal static FrameCalibrationResult calibrateFrame(SafetyTimer* robot, FrameType type, List<double[]> points, bool is_held, double[] base_aux, ref ErrorCode ec) => Calibrate(robot, type, points, is_held, ref ec);
 
 	private static FrameCalibrationResult Calibrate(void* robot, FrameType type, List<double[]> points, bool is_held, ref ErrorCode ec)
 	{
@@ -457,12 +457,12 @@ internal static unsafe class Module1
 
 	// ---- motion, torque and soft limits ----
 
-	internal static void apv(SafetyZone* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
-	internal static void apw(SafetyLimit* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
-	internal static void apx(SafetyRule* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
-	internal static void apy(SafetyIo* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
-	internal static void apz(SafetyStatus* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
-	internal static void aqa(SafetyTimer* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyZone* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyLimit* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyRule* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyIo* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyStatus* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
+	internal static void moveAppend(SafetyTimer* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec) => MoveAppend(robot, type, cmds, ref cmdId, ref ec);
 
 	private static void MoveAppend(void* robot, MoveCommand.Type type, List<MoveCommand> cmds, ref string cmdId, ref ErrorCode ec)
 	{
@@ -553,12 +553,12 @@ internal static unsafe class Module1
 		return true;
 	}
 
-	internal static double[] aon(SafetyZone* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
-	internal static double[] aoo(SafetyLimit* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
-	internal static double[] aop(SafetyRule* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
-	internal static double[] aoq(SafetyIo* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
-	internal static double[] aor(SafetyStatus* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
-	internal static double[] aos(SafetyTimer* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyZone* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyLimit* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyRule* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyIo* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyStatus* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
+	internal static double[] jointTorque(SafetyTimer* robot, ref ErrorCode ec) => JointTorque(robot, ref ec);
 
 	// torque each joint holds against gravity, link masses at the middle of each link
 	private static double[] JointTorque(void* robot, ref ErrorCode ec)
@@ -585,12 +585,12 @@ internal static unsafe class Module1
 		return torque;
 	}
 
-	internal static bool apj(SafetyZone* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
-	internal static bool apk(SafetyLimit* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
-	internal static bool apl(SafetyRule* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
-	internal static bool apm(SafetyIo* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
-	internal static bool apn(SafetyStatus* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
-	internal static bool apo(SafetyTimer* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyZone* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyLimit* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyRule* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyIo* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyStatus* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
+	internal static bool getSoftLimit(SafetyTimer* robot, ref double[,] limits, out ErrorCode ec) => GetSoftLimit(robot, ref limits, out ec);
 
 	private static bool GetSoftLimit(void* robot, ref double[,] limits, out ErrorCode ec)
 	{
@@ -605,12 +605,12 @@ internal static unsafe class Module1
 		return c.softLimitEnabled;
 	}
 
-	internal static void app(SafetyZone* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
-	internal static void apq(SafetyLimit* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
-	internal static void apr(SafetyRule* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
-	internal static void aps(SafetyIo* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
-	internal static void apt(SafetyStatus* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
-	internal static void apu(SafetyTimer* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyZone* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyLimit* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyRule* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyIo* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyStatus* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
+	internal static void setSoftLimit(SafetyTimer* robot, bool enable, double[,] limits, out ErrorCode ec) => SetSoftLimit(robot, enable, limits, out ec);
 
 	private static void SetSoftLimit(void* robot, bool enable, double[,] limits, out ErrorCode ec)
 	{

@@ -33,7 +33,7 @@ namespace quavevel
             {
                 if (_arcwelding != null)
                 {
-                    Module1.aqt(_arcwelding);
+                    Module1.destroyArcWelding(_arcwelding);
                     _arcwelding = null;
                 }
             }
