@@ -71,8 +71,7 @@ namespace quavevel.clr
 		{
 			if (_moveManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_moveManagedDelegate(obj);
+				_moveManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -80,8 +79,7 @@ namespace quavevel.clr
 		{
 			if (_safetyManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_safetyManagedDelegate(obj);
+				_safetyManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -89,8 +87,7 @@ namespace quavevel.clr
 		{
 			if (_rlExecutionManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_rlExecutionManagedDelegate(obj);
+				_rlExecutionManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -98,8 +95,7 @@ namespace quavevel.clr
 		{
 			if (_logReporterManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_logReporterManagedDelegate(obj);
+				_logReporterManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -107,8 +103,7 @@ namespace quavevel.clr
 		{
 			if (_arcWeldStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_arcWeldStateManagedDelegate(obj);
+				_arcWeldStateManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -116,8 +111,7 @@ namespace quavevel.clr
 		{
 			if (_lasertrackStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_lasertrackStateManagedDelegate(obj);
+				_lasertrackStateManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -125,8 +119,7 @@ namespace quavevel.clr
 		{
 			if (_anticollisionStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_anticollisionStateManagedDelegate(obj);
+				_anticollisionStateManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -134,8 +127,7 @@ namespace quavevel.clr
 		{
 			if (_schedStateManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_schedStateManagedDelegate(obj);
+				_schedStateManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -143,8 +135,7 @@ namespace quavevel.clr
 		{
 			if (_disconnectionBehaviourManagedDelegate != null)
 			{
-				System.Collections.Generic.Dictionary<string, object> obj = Module1.eventInfoToDictionary(info);
-				_disconnectionBehaviourManagedDelegate(obj);
+				_disconnectionBehaviourManagedDelegate(Module1.eventInfoToDictionary(info));
 			}
 		}
 
@@ -502,7 +493,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 16uL);
+					Module1.delete(memory, 16uL);
 				}
 			}
 			ArcWelding result = new ArcWelding(ptr);
@@ -933,7 +924,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 32uL);
+					Module1.delete(memory, 32uL);
 				}
 			}
 			StandardHandle = ptr;
@@ -992,7 +983,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 40uL);
+					Module1.delete(memory, 40uL);
 				}
 			}
 			cobot6 = ptr;
@@ -1049,7 +1040,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 40uL);
+					Module1.delete(memory, 40uL);
 				}
 			}
 			cobot5 = ptr;
@@ -1106,7 +1097,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 24uL);
+					Module1.delete(memory, 24uL);
 				}
 			}
 			Pcb3Handle = ptr;
@@ -1161,7 +1152,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 24uL);
+					Module1.delete(memory, 24uL);
 				}
 			}
 			Pcb4Handle = ptr;
@@ -1216,7 +1207,7 @@ namespace quavevel.clr
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)memory, 40uL);
+					Module1.delete(memory, 40uL);
 				}
 			}
 			cobot7 = ptr;
