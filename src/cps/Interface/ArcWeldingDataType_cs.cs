@@ -117,11 +117,9 @@ namespace quavevel
                     data_inst.pre_wirefeed_time = 200;
                     data_inst.ramp_time = 200;
                     
-                    ReArcOnParam re_arcon = ReArcOnParam.CreateDefault();
-				    data_inst.re_arcon = re_arcon;
+                    data_inst.re_arcon = ReArcOnParam.CreateDefault();
 
-                    ScratchArconParam scratch_arcon = ScratchArconParam.CreateDefault();
-                    data_inst.scratch_arcon = scratch_arcon;
+                    data_inst.scratch_arcon = ScratchArconParam.CreateDefault();
 
                     return data_inst;
                 }
@@ -169,8 +167,7 @@ namespace quavevel
                     data_inst.weld_speed = 10;
                     data_inst.ramp_time = 200;
 
-				    ArcBreakParam arc_break_param = ArcBreakParam.CreateDefault();
-				    data_inst.arc_break_param = arc_break_param;
+				    data_inst.arc_break_param = ArcBreakParam.CreateDefault();
 
                     return data_inst;
                 }
@@ -226,8 +223,7 @@ namespace quavevel
                     data_inst.retract_time = 100;
                     data_inst.wire_stick_detection_time = 500;
 
-                    AntiWireStickParam anti_wire_stick_param = AntiWireStickParam.CreateDefault();
-                    data_inst.anti_wire_stick_param = anti_wire_stick_param;
+                    data_inst.anti_wire_stick_param = AntiWireStickParam.CreateDefault();
 
                     return data_inst;
                 }
@@ -289,8 +285,7 @@ namespace quavevel
                     data_inst.pattern = "triangular";
                     data_inst.weave_length_frequency = 0.1;
 
-                    Amplitude amplitude = Amplitude.CreateDefault();
-                    data_inst.amplitude = amplitude;
+                    data_inst.amplitude = Amplitude.CreateDefault();
 
                     data_inst.dwell_type = "robot_stay";
                     data_inst.dwell_time = new int[3] {0, 0, 0};
@@ -298,8 +293,7 @@ namespace quavevel
                     data_inst.phase_invert = false;
                     data_inst.elevation_type = "v_pattern";
 
-                    ElevationAngle elevation_angle = ElevationAngle.CreateDefault();
-                    data_inst.elevation_angle = elevation_angle;
+                    data_inst.elevation_angle = ElevationAngle.CreateDefault();
 
                     data_inst.inclination_angle = 0f;
                     data_inst.acc = 0.5f;
@@ -486,32 +480,19 @@ namespace quavevel
                 public static IOSetting CreateDefault()
                 {
                     IOSetting data_inst = new IOSetting();
-                    IOData arc_on = IOData.CreateDefault();
-                    data_inst.arc_on = arc_on;
-                    IOData wire_feed = IOData.CreateDefault();
-                    data_inst.wire_feed = wire_feed;
-                    IOData wire_feed_back = IOData.CreateDefault();
-                    data_inst.wire_feed_back = wire_feed_back;
-                    IOData gas_test = IOData.CreateDefault();
-                    data_inst.gas_test = gas_test;
-                    IOData positioning_enable = IOData.CreateDefault();
-                    data_inst.positioning_enable = positioning_enable;
-                    IOData arc_on_success = IOData.CreateDefault();
-                    data_inst.arc_on_success = arc_on_success;
-                    IOData positioning_feedback = IOData.CreateDefault();
-                    data_inst.positioning_feedback = positioning_feedback;
-                    IOData current_set = IOData.CreateDefault();
-                    data_inst.current_set = current_set;
-                    IOData voltage_set = IOData.CreateDefault();
-                    data_inst.voltage_set = voltage_set;
-                    IOData current_get = IOData.CreateDefault();
-                    data_inst.current_get = current_get;
-                    IOData voltage_get = IOData.CreateDefault();
-                    data_inst.voltage_get = voltage_get;
-                    IOData robot_ready = IOData.CreateDefault();
-                    data_inst.robot_ready = robot_ready;
-                    IOData error = IOData.CreateDefault();
-                    data_inst.error = error;
+                    data_inst.arc_on = IOData.CreateDefault();
+                    data_inst.wire_feed = IOData.CreateDefault();
+                    data_inst.wire_feed_back = IOData.CreateDefault();
+                    data_inst.gas_test = IOData.CreateDefault();
+                    data_inst.positioning_enable = IOData.CreateDefault();
+                    data_inst.arc_on_success = IOData.CreateDefault();
+                    data_inst.positioning_feedback = IOData.CreateDefault();
+                    data_inst.current_set = IOData.CreateDefault();
+                    data_inst.voltage_set = IOData.CreateDefault();
+                    data_inst.current_get = IOData.CreateDefault();
+                    data_inst.voltage_get = IOData.CreateDefault();
+                    data_inst.robot_ready = IOData.CreateDefault();
+                    data_inst.error = IOData.CreateDefault();
                     return data_inst;
                 }
             }
@@ -602,15 +583,14 @@ namespace quavevel
                 public static WelderSetting CreateDefault()
                 {
                     WelderSetting data_inst = new WelderSetting();
-                    string empty = "";
-                    data_inst.mfr = empty;
-                    data_inst.model = empty;
-                    data_inst.protocol = empty;
+                    data_inst.mfr = "";
+                    data_inst.model = "";
+                    data_inst.protocol = "";
                     data_inst.current_type = 0;
-                    data_inst.current_file = empty;
-                    data_inst.voltage_file = empty;
+                    data_inst.current_file = "";
+                    data_inst.voltage_file = "";
                     data_inst.wire_diameter = 0;
-                    data_inst.shielding_gas = empty;
+                    data_inst.shielding_gas = "";
                     data_inst.program_number = 0;
                     data_inst.dry_extension = 0;
                     return data_inst;
@@ -745,10 +725,8 @@ namespace quavevel
                     data_inst.cycle = 6;
                     data_inst.lr_enable = false;
                     data_inst.ud_enable = false;
-                    LrTrackParam lr_param = LrTrackParam.CreateDefault();
-                    data_inst.lr_param = lr_param;
-                    UdTrackParam ud_param = UdTrackParam.CreateDefault();
-                    data_inst.ud_param = ud_param;
+                    data_inst.lr_param = LrTrackParam.CreateDefault();
+                    data_inst.ud_param = UdTrackParam.CreateDefault();
                     return data_inst;
                 }
             }
